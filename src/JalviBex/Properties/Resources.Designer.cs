@@ -147,7 +147,7 @@ namespace JalviBex.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The default control code is the first eight digits of the lock&apos;s serial number..
+        ///   Looks up a localized string similar to 12345678.
         /// </summary>
         internal static string strDefaultControlCode {
             get {
@@ -156,7 +156,7 @@ namespace JalviBex.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The default manager code is eight zeroes..
+        ///   Looks up a localized string similar to 123456.
         /// </summary>
         internal static string strDefaultManagerCode {
             get {
@@ -281,6 +281,9 @@ namespace JalviBex.Properties {
             }
         }
         
+        /// <summary>
+        ///   Looks up a localized string similar to Lock configuration not sent. Press the RESET then F key on the lock and try again..
+        /// </summary>
         internal static string strMsgLockConfigurationNotSent {
             get {
                 return ResourceManager.GetString("strMsgLockConfigurationNotSent", resourceCulture);
