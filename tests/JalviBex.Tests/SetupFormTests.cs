@@ -11,7 +11,7 @@ namespace JalviBex.Tests
     using Xunit;
 
     //--------------------------------------------------------------------------------------------------------------
-    // Description:  The main window's jobs: start, option rules, save and load, quit, version
+    // Description:  The main window's jobs: start, option rules, save and load, quit, help topics, version
     //--------------------------------------------------------------------------------------------------------------
     public class SetupFormTests
     {
@@ -154,6 +154,14 @@ namespace JalviBex.Tests
                 d.Find<Button>("btnQuit").PerformClick();
                 Assert.True(d.m_frmSetup.IsDisposed);
             });
+        }
+
+        [Fact]
+        public void HelpTopicsWithoutTheHelpFileSaysSo()
+        {
+            // The program running here is the test host, which has no help file beside it
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "742.049LanvoVoLockSetupInstrA.pdf")));
+            FormDriver.Run(d => Assert.Equal("No help topics found.", d.MessageFrom(d.MenuItem("helpTopicsToolStripMenuItem").PerformClick)));
         }
 
         [Fact]
