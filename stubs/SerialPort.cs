@@ -40,9 +40,9 @@ namespace System.IO.Ports
         private static extern int open(string strPath, int nFlags);
         [DllImport("libc")]
         private static extern int close(int nFd);
-        [DllImport("libc", SetLastError = true)]
+        [DllImport("libc")]
         private static extern IntPtr read(int nFd, byte[] byBuffer, IntPtr nCount);
-        [DllImport("libc", SetLastError = true)]
+        [DllImport("libc")]
         private static extern IntPtr write(int nFd, byte[] byBuffer, IntPtr nCount);
         [DllImport("libc")]
         private static extern int poll([In, Out] PollFd[] fds, uint nFds, int nTimeout);
