@@ -41,9 +41,7 @@ namespace JalviBex.Tests
             Environment.SetEnvironmentVariable("HOME", oDriver.m_strHome);
             if (strComport != null)
             {
-                Directory.CreateDirectory(oDriver.LanvoVoFolder);
-                File.WriteAllText(Path.Combine(oDriver.LanvoVoFolder, "Default.xml"),
-                    "<Settings><Configuration><Comport>" + strComport + "</Comport></Configuration></Settings>");
+                oDriver.SaveDefaultPort(strComport);
             }
 
             // The form's single-instance mutex of an earlier test is let go with its last reference
@@ -79,6 +77,14 @@ namespace JalviBex.Tests
             }
             return oDriver.m_strHome;
         }// Run
+
+        // A Default.xml in the LanvoVo folder that names only the COM port, which is all that start-up reads
+        public void SaveDefaultPort(string strComport)
+        {
+            Directory.CreateDirectory(LanvoVoFolder);
+            File.WriteAllText(Path.Combine(LanvoVoFolder, "Default.xml"),
+                "<Settings><Configuration><Comport>" + strComport + "</Comport></Configuration></Settings>");
+        }
 
         public T Find<T>(string strName) where T : Control
         {
@@ -139,16 +145,24 @@ namespace JalviBex.Tests
         }
 
         //--------------------------------------------------------------------------------------------------------------
+        // Description:  Once a message box shows, on any thread, hands its text to actText and closes it
+        //--------------------------------------------------------------------------------------------------------------
+        public static void AnswerMessageBox(Action<string> actText)
+        {
+            OnForm(IsMessageBox, f =>
+            {
+                actText(MessageText(f));
+                f.BeginInvoke(new MethodInvoker(f.Close));
+            });
+        }// AnswerMessageBox
+
+        //--------------------------------------------------------------------------------------------------------------
         // Description:  Does actClick and returns the text of the message box that it shows, which is closed
         //--------------------------------------------------------------------------------------------------------------
         public string MessageFrom(Action actClick)
         {
             string strText = null;
-            OnForm(IsMessageBox, f =>
-            {
-                strText = MessageText(f);
-                f.BeginInvoke(new MethodInvoker(f.Close));
-            });
+            AnswerMessageBox(s => strText = s);
             actClick();
             WaitUntil(() => strText != null);
             return strText;

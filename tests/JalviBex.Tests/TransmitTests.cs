@@ -125,21 +125,16 @@ namespace JalviBex.Tests
                     string strMessage = null;
                     // The message box, modal on the serial port's thread, is answered before Cancel
                     Func<Form, bool> bMessageSeen = f => strMessage != null && !Application.OpenForms.Cast<Form>().ToArray().Any(FormDriver.IsMessageBox);
-                    Action<Form> actAnswer = f =>
-                    {
-                        strMessage = FormDriver.MessageText(f);
-                        f.BeginInvoke(new MethodInvoker(f.Close));
-                    };
 
                     d.Find<TextBox>("txtManager").Text = "12345";
-                    FormDriver.OnForm(FormDriver.IsMessageBox, actAnswer);
+                    FormDriver.AnswerMessageBox(s => strMessage = s);
                     Transmit(d, oLock, bMessageSeen);
                     Assert.Equal("The combination must be between 0 and 8 characters and contain only numbers and no spaces.", strMessage);
 
                     strMessage = null;
                     d.Find<TextBox>("txtManager").Text = "123456";
                     d.Find<TextBox>("txtControlCode").Text = "1234567";
-                    FormDriver.OnForm(FormDriver.IsMessageBox, actAnswer);
+                    FormDriver.AnswerMessageBox(s => strMessage = s);
                     Transmit(d, oLock, bMessageSeen);
                     Assert.Equal("The control code must be between 0 and 9 characters and numeric. You may leave it blank for no code.", strMessage);
                     Assert.Empty(oLock.Records);
@@ -159,9 +154,7 @@ namespace JalviBex.Tests
             {
                 FormDriver.Run(d =>
                 {
-                    Directory.CreateDirectory(d.LanvoVoFolder);
-                    File.WriteAllText(Path.Combine(d.LanvoVoFolder, "Default.xml"),
-                        "<Settings><Configuration><Comport>/dev/ttyACM91</Comport></Configuration></Settings>");
+                    d.SaveDefaultPort("/dev/ttyACM91");
                     ToolStripMenuItem menuConfiguration = d.MenuItem("menuConfiguration");
                     Func<string, ToolStripMenuItem> item = s => menuConfiguration.DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == s);
 
