@@ -57,14 +57,14 @@ namespace JalviBex
             this.lblLine3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblLine3.Location = new System.Drawing.Point(12, 132);
             this.lblLine3.Name = "lblLine3";
-            this.lblLine3.Size = new System.Drawing.Size(376, 24);
+            this.lblLine3.Size = new System.Drawing.Size(376, 48);
             this.lblLine3.TabIndex = 2;
             this.lblLine3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(162, 168);
+            this.btnCancel.Location = new System.Drawing.Point(162, 192);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 3;
@@ -76,7 +76,7 @@ namespace JalviBex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(400, 203);
+            this.ClientSize = new System.Drawing.Size(400, 227);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.lblLine3);
             this.Controls.Add(this.lblLine2);
