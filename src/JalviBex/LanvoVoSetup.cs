@@ -185,8 +185,10 @@ namespace JalviBex
         {
             try
             {
-                // Cleared so the receive handler parses the power-up report of this attempt.
+                // Cleared so the receive handler parses the power-up report of this attempt, and
+                // a wrong lock reported in an earlier attempt does not stop this one.
                 m_bPowerupReportDone = false;
+                m_bWrongLock = false;
                 // Empty until a port is picked in the Configuration menu, loaded from a file or
                 // read from Default.xml at start.
                 if (m_strPort.Length == 0)
@@ -204,7 +206,7 @@ namespace JalviBex
                 }
 
                 // Subscribed for each transmit; port_OnReceiveData removes it again when the lock
-                // reports '?'.
+                // reports '?', and the finally below when the dialog closes before that.
                 m_serPort.DataReceived += new SerialDataReceivedEventHandler(this.port_OnReceiveData);
 
                 frmMessageBox = new ProgrammingLockInteraction();
@@ -218,7 +220,7 @@ namespace JalviBex
                 // alert.
                 timer1.Interval = 10000;
                 timer1.Enabled = true;
-                // Blocks here while the lock is programmed from the serial thread.
+                // Blocks here while the lock is programmed.
                 DialogResult nResult = frmMessageBox.ShowDialog();
                 
                 // Cancel closes the port and stops the worker thread.
@@ -234,6 +236,7 @@ namespace JalviBex
             }
             finally
             {
+                m_serPort.DataReceived -= new SerialDataReceivedEventHandler(this.port_OnReceiveData);
                 if (frmMessageBox != null)
                 {
                     frmMessageBox.Hide();
@@ -905,7 +908,8 @@ namespace JalviBex
                     }
                 }
                 frmMessageBox.UpdateLabel(Resources.strLockIs, Resources.strBeing, Resources.strProgrammed, Color.DodgerBlue);
-                ProgramTheLock();
+                // The controls and dialogs that ProgramTheLock uses belong to the form's thread.
+                this.BeginInvoke(new MethodInvoker(this.ProgramTheLock));
                 m_bProgramLock = false;
             }
 
@@ -944,8 +948,8 @@ namespace JalviBex
         {
             // Sends the manager (user 1), users 2-9, the master (user 0), the configuration and
             // the report request in that order, each waiting for its acknowledgement. The first
-            // failure stops the sequence and leaves the remaining records unsent. Called from
-            // port_OnReceiveData, so it runs on the thread that raised DataReceived.
+            // failure stops the sequence and leaves the remaining records unsent. port_OnReceiveData
+            // hands it to the form's thread, which it keeps busy until the sequence ends.
             frmMessageBox.UpdateLabel(Resources.strCommunications, Resources.strHave, Resources.strBegun, Color.DodgerBlue);
 
             // Set first: it ends WorkerThread's loop and makes port_OnReceiveData skip parsing
@@ -1463,7 +1467,7 @@ namespace JalviBex
                     n = m_serPort.BytesToRead;
                     if (n > 0)
                     {
-                        m_serPort.Read(byLockProgrammedCommandBytes, m_nCount, n);
+                        n = m_serPort.Read(byLockProgrammedCommandBytes, m_nCount, n);
                         m_nCount += n;
 
                         // For the report request (m_bDoingReset), any received bytes count as

@@ -94,19 +94,29 @@ namespace JalviBex.Tests
             }
         }// TransmitPassesTheEKeyOfTheLocksReport
 
+        //--------------------------------------------------------------------------------------------------------------
+        // Description:  Another model is refused; an LanvoVo lock connected in its place afterwards is programmed
+        //--------------------------------------------------------------------------------------------------------------
         [Fact]
         public void TransmitRefusesAnotherModel()
         {
-            using (LockStandIn oLock = new LockStandIn(NewLockPath(), "--model 50"))
+            string strPath = NewLockPath();
+            FormDriver.Run(d =>
             {
-                FormDriver.Run(d =>
+                using (LockStandIn oLock = new LockStandIn(strPath, "--model 50"))
                 {
                     Form frmProgress = Transmit(d, oLock, f => Line(f, 2).Text == "Is not");
                     Assert.Equal(new[] { "This is", "Is not", "an LanvoVo Lock" }, new[] { 1, 2, 3 }.Select(n => Line(frmProgress, n).Text));
                     Assert.Equal(Color.Red, Line(frmProgress, 2).ForeColor);
                     Assert.Empty(oLock.Records);
-                }, oLock.m_strPath);
-            }
+                }
+
+                using (LockStandIn oLock = new LockStandIn(strPath))
+                {
+                    Transmit(d, oLock, f => Line(f, 2).Text == PROGRAMMED);
+                    FormDriver.WaitUntil(() => oLock.Records.Length == 12);
+                }
+            }, strPath);
         }// TransmitRefusesAnotherModel
 
         //--------------------------------------------------------------------------------------------------------------
@@ -123,7 +133,7 @@ namespace JalviBex.Tests
                 FormDriver.Run(d =>
                 {
                     string strMessage = null;
-                    // The message box, modal on the serial port's thread, is answered before Cancel
+                    // The message box, modal over the progress dialog, is answered before Cancel
                     Func<Form, bool> bMessageSeen = f => strMessage != null && !Application.OpenForms.Cast<Form>().ToArray().Any(FormDriver.IsMessageBox);
 
                     d.Find<TextBox>("txtManager").Text = "12345";
