@@ -1923,7 +1923,7 @@ namespace JalviBex
             chbxUser2.Checked = false;
             // Users are cleared first because the loop below only ever checks boxes and never
             // unchecks them. With dual mode still on, clearing the last one checks user 2 again
-            // through the user handlers.
+            // through the user handlers; the loop clears it once users 3-9 are read.
             chbxUser3.Checked = false;
             chbxUser4.Checked = false;
             chbxUser5.Checked = false;
@@ -2090,6 +2090,7 @@ namespace JalviBex
                             this.txtManager.Text = Reader.Value;
 
                             Reader.Read();
+                            bool bUser2 = false;
                             // Each user element takes three reads: start tag, text, end tag. The
                             // element names are not checked, so users must appear as User2 to
                             // User9 in order.
@@ -2107,6 +2108,7 @@ namespace JalviBex
                                         {
                                             chbxUser2.Checked = true;
                                         }
+                                        bUser2 = (strValue.CompareTo("C") == 0);
                                         break;
                                     case 3:
                                         if (strValue.CompareTo("C") == 0)
@@ -2153,6 +2155,12 @@ namespace JalviBex
                                 }
                                 Reader.Read();
                                 m_nUser++;
+                            }
+                            // User 2 could not be cleared above while dual mode was on and users
+                            // 3-9 were still clear. Its handler checks it again if none is set now.
+                            if (!bUser2)
+                            {
+                                chbxUser2.Checked = false;
                             }
                             break;
                     }

@@ -96,7 +96,6 @@ namespace JalviBex.Tests
         {
             string strHome = FormDriver.Run(d =>
             {
-                d.Find<CheckBox>("chbxUser2").Checked = true;
                 d.Find<CheckBox>("chbxUser4").Checked = true;
                 d.Find<CheckBox>("chbxDualMode").Checked = true;
                 d.Find<CheckBox>("chbxTimeDelayOverride").Checked = true;
@@ -119,13 +118,15 @@ namespace JalviBex.Tests
                 string[] strNames = { "Disable", "Control", "Comport", "Dual", "SilentAlarm", "Override", "DelayOn", "Delay", "Window",
                     "ControlCode", "Length", "Manager", "User2", "User3", "User4", "User5", "User6", "User7", "User8", "User9" };
                 Assert.Equal(new[] { "ACCESS", "EXTENDED", "/dev/ttyUSB5", "ON", "OFF", "ON", "true", "12", "4", "11223344", "8", "87654321",
-                    "C", "8", "C", "8", "8", "8", "8", "C" }, strNames.Select(s => xmlSaved.GetElementsByTagName(s)[0].InnerText));
+                    "8", "8", "C", "8", "8", "8", "8", "C" }, strNames.Select(s => xmlSaved.GetElementsByTagName(s)[0].InnerText));
             }, "/dev/ttyUSB5");
 
             File.Delete(Path.Combine(strHome, "Documents", "LanvoVo", "Default.xml"));
             FormDriver.Run(d =>
             {
                 Assert.Equal("", d.Field("m_strPort"));
+                // Dual mode, on before the load, keeps no user that the file leaves clear
+                d.Find<CheckBox>("chbxDualMode").Checked = true;
                 FormDriver.AnswerFileDialog("Office.xml");
                 d.MenuItem("loadToolStripMenuItem").PerformClick();
 
@@ -133,7 +134,7 @@ namespace JalviBex.Tests
                 Assert.Equal(new[] { true, false, true, true, false, true, true },
                     new[] { "chbxDisableAllAccess", "chbxDisableOpeningOnly", "chbxControlCodeCapability", "chbxDualMode", "chbxSilentAlarm",
                         "chbxTimeDelayOverride", "chbxTimeDelayOn" }.Select(s => d.Find<CheckBox>(s).Checked));
-                Assert.Equal(new[] { 2, 4, 9 }, Enumerable.Range(2, 8).Where(n => d.Find<CheckBox>("chbxUser" + n).Checked));
+                Assert.Equal(new[] { 4, 9 }, Enumerable.Range(2, 8).Where(n => d.Find<CheckBox>("chbxUser" + n).Checked));
                 Assert.Equal(new decimal[] { 12, 4, 8 }, new[] { "numDelayPeriod", "numOpenPeriod", "numComboLength" }.Select(s => d.Find<NumericUpDown>(s).Value));
                 Assert.Equal("87654321", d.Find<TextBox>("txtManager").Text);
                 Assert.Equal("11223344", d.Find<TextBox>("txtControlCode").Text);
