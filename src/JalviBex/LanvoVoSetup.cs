@@ -28,6 +28,8 @@ namespace JalviBex
         private int m_nCount;
         private bool m_bWrongLock;
         private bool m_bIsNew;
+        // Held while the program runs; a local would be collected and release the mutex.
+        private Mutex m_mtxRunningApplication;
         private bool m_bDoingReset;
         private bool m_bDoWork;
         private bool m_bProgramLock;
@@ -96,7 +98,7 @@ namespace JalviBex
         {
             // m_bIsNew is false when another process already owns the named mutex, i.e. the
             // program is already running.
-            Mutex mtxRunningApplication = new Mutex(true, "JalviBex", out m_bIsNew);
+            m_mtxRunningApplication = new Mutex(true, "JalviBex", out m_bIsNew);
             if (!m_bIsNew)
             {
                 System.Windows.Forms.MessageBox.Show(Resources.strApplicationAlreadyRunning);

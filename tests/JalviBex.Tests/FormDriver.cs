@@ -44,10 +44,6 @@ namespace JalviBex.Tests
                 oDriver.SaveDefaultPort(strComport);
             }
 
-            // The form's single-instance mutex of an earlier test is let go with its last reference
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-
             Exception oError = null;
             Thread thrUi = new Thread(() =>
             {
@@ -65,6 +61,8 @@ namespace JalviBex.Tests
                 finally
                 {
                     oDriver.m_frmSetup.Dispose();
+                    // Lets go of the single-instance mutex, as the program's end does
+                    ((IDisposable)oDriver.Field("m_mtxRunningApplication")).Dispose();
                 }
             });
             thrUi.SetApartmentState(ApartmentState.STA);
