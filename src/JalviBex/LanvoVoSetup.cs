@@ -1925,7 +1925,7 @@ namespace JalviBex
             chbxUser2.Checked = false;
             // Users are cleared first because the loop below only ever checks boxes and never
             // unchecks them. With dual mode still on, clearing the last one checks user 2 again
-            // through the user handlers; the loop clears it once users 3-9 are read.
+            // through the user handlers; it is cleared after the loop unless the file checks it.
             chbxUser3.Checked = false;
             chbxUser4.Checked = false;
             chbxUser5.Checked = false;
@@ -2109,8 +2109,8 @@ namespace JalviBex
                                         if (strValue.CompareTo("C") == 0)
                                         {
                                             chbxUser2.Checked = true;
+                                            bUser2 = true;
                                         }
-                                        bUser2 = (strValue.CompareTo("C") == 0);
                                         break;
                                     case 3:
                                         if (strValue.CompareTo("C") == 0)
