@@ -57,7 +57,7 @@ namespace JalviBex
             this.btnTransmit = new System.Windows.Forms.Button();
             this.btnQuit = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.enuFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFile = new System.Windows.Forms.ToolStripMenuItem();
             this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -439,7 +439,7 @@ namespace JalviBex
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.enuFile,
+            this.menuFile,
             this.menuConfiguration,
             this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -448,15 +448,15 @@ namespace JalviBex
             this.menuStrip1.TabIndex = 22;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // enuFile
+            // menuFile
             // 
-            this.enuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.loadToolStripMenuItem,
             this.saveToolStripMenuItem,
             this.quitToolStripMenuItem});
-            this.enuFile.Name = "enuFile";
-            this.enuFile.Size = new System.Drawing.Size(35, 20);
-            this.enuFile.Text = "&File";
+            this.menuFile.Name = "menuFile";
+            this.menuFile.Size = new System.Drawing.Size(35, 20);
+            this.menuFile.Text = "&File";
             // 
             // loadToolStripMenuItem
             // 
@@ -755,7 +755,7 @@ namespace JalviBex
         private System.Windows.Forms.Button btnTransmit;
         private System.Windows.Forms.Button btnQuit;
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem enuFile;
+        private System.Windows.Forms.ToolStripMenuItem menuFile;
         private System.Windows.Forms.ToolStripMenuItem menuConfiguration;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.Label label5;
