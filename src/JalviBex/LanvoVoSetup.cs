@@ -556,7 +556,7 @@ namespace JalviBex
             // at the first checked user.
             if (chbxDualMode.Checked)
             {
-                bool bWarning = false;
+                bool bUserChecked = false;
                 for (int nCount = 2; nCount <= 9; nCount++)
                 {
                     switch (nCount)
@@ -564,59 +564,59 @@ namespace JalviBex
                         case 2:
                             if (chbxUser2.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                         case 3:
                             if (chbxUser3.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                         case 4:
                             if (chbxUser4.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                         case 5:
                             if (chbxUser5.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                         case 6:
                             if (chbxUser6.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                         case 7:
                             if (chbxUser7.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                         case 8:
                             if (chbxUser8.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                         case 9:
                             if (chbxUser9.Checked)
                             {
-                                bWarning = true;
+                                bUserChecked = true;
                             }
                             break;
                     }
-                    if (bWarning)
+                    if (bUserChecked)
                     {
                         break;
                     }
                 }
 
-                if (!bWarning)
+                if (!bUserChecked)
                 {
                     chbxUser2.Checked = true;
                 }
@@ -809,7 +809,7 @@ namespace JalviBex
                     // the next byte has not arrived yet.
                     int nValue = m_serPort.ReadByte();
                     // Bytes are kept only after the third CR LF pair of this call, up to the next
-                    // CR. The byte right after each CR LF is already consumed as StartCount below,
+                    // CR. The byte right after each CR LF is already consumed as nStartCode below,
                     // so it is never kept.
                     if (nReturn == 3)  // Get starting at last line feed
                     {
@@ -830,12 +830,12 @@ namespace JalviBex
                         if (nfound == 10)  // 0x0A <Line Feed>
                         {
                             nReturn++;
-                            int StartCount = m_serPort.ReadByte();  // Start code
+                            int nStartCode = m_serPort.ReadByte();  // Start code
 
                             // 'S', 'N' and a space introduce the power-up report, and only then is
                             // the model checked. A line that starts with 'S' but differs later is
                             // neither accepted nor rejected.
-                            if (StartCount == 83)  // 0x53 <S>
+                            if (nStartCode == 83)  // 0x53 <S>
                             {
                                 nfound = m_serPort.ReadByte(); // 0x4E <N>
                                 if (nfound == 78)
@@ -870,7 +870,7 @@ namespace JalviBex
 
                             // A '?' at the start of a line means the lock is ready to be
                             // programmed.
-                            if (StartCount == 63)  // 0x3F '?'
+                            if (nStartCode == 63)  // 0x3F '?'
                             {
                                 // Start programming the lock
                                 m_bProgramLock = true;
@@ -999,11 +999,11 @@ namespace JalviBex
             try
             {
                 // User 1. Manager
-                int nManager = 1;
+                int nUser = 1;
                 // Convert.ToByte parses the decimal string, so user 1 is sent as the value 0x01,
                 // not the character '1'. The same holds for users 2-9, master 0, the two periods
                 // and the combination length below.
-                byUserComboCommand = Convert.ToByte(nManager.ToString());
+                byUserComboCommand = Convert.ToByte(nUser.ToString());
                 // Code digits are stored packed, two decimal digits per byte. The code is left
                 // padded with '5' to nine digits, then given a leading '7' to make ten. "123456"
                 // becomes "555123456", then "7555123456", which HexStringToByteArray turns into
@@ -1029,14 +1029,14 @@ namespace JalviBex
                 }
 
                 // Users 2-9
-                for (nManager = 2; nManager <= 9; nManager++)
+                for (nUser = 2; nUser <= 9; nUser++)
                 {
-                    byUserComboCommand = Convert.ToByte(nManager.ToString());
+                    byUserComboCommand = Convert.ToByte(nUser.ToString());
                     // Checked users get 0xCF and unchecked ones 0x8F; the two differ only in bit
                     // 0x40. Every user 2-9 is sent either way, so an unchecked user is still
                     // written to the lock.
                     byte byUserControlWord = 0;
-                    switch (nManager)
+                    switch (nUser)
                     {
                         case 2:
                             if (chbxUser2.Checked)
@@ -1452,13 +1452,13 @@ namespace JalviBex
             try
             {
                 byte[] byLockProgrammedCommandBytes;
-                int i, n, e;
+                int nStartTime, n, nCurrentTime;
                 // Polls until the reply to the last command is recognised or 2.5 s pass. On
                 // timeout m_bLockProgrammedSuccess stays false, which port_SendCommand turns into
                 // a failure message.
-                UInt32 m_uTimer = 2500;	// 2.5 second timer
+                UInt32 uTimeout = 2500;	// 2.5 second timer
 
-                i = System.Environment.TickCount;
+                nStartTime = System.Environment.TickCount;
                 // Replies are accumulated from index 0 on every call, up to 2048 bytes.
                 byLockProgrammedCommandBytes = new byte[2048];
                 m_nCount = 0;
@@ -1494,12 +1494,12 @@ namespace JalviBex
                         }
                     }
 
-                    e = System.Environment.TickCount;
+                    nCurrentTime = System.Environment.TickCount;
                     // TickCount is a signed int that wraps about every 49.7 days. The unchecked
                     // int subtraction cast to uint still gives the right elapsed milliseconds
                     // across the wrap.
-                    UInt32 u = (uint)(e - i);
-                    if (u > m_uTimer)
+                    UInt32 uElapsed = (uint)(nCurrentTime - nStartTime);
+                    if (uElapsed > uTimeout)
                     {
                         // Code will break here while debugging
                         m_bPowerupReportDone = false;
@@ -1682,17 +1682,17 @@ namespace JalviBex
             saveFileDialog1.FileName = "Default";
 
             // Get the file name
-            string strCompanyName;
+            string strFileName;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                strCompanyName = saveFileDialog1.FileName;
+                strFileName = saveFileDialog1.FileName;
             }
             else
             {
                 return;
             }
 
-            XmlTextWriter Writer = new XmlTextWriter(strCompanyName, null);
+            XmlTextWriter Writer = new XmlTextWriter(strFileName, null);
             Writer.WriteStartDocument();
             Writer.WriteComment("This is configuration file for LanvoVo");
             Writer.WriteStartElement("Settings");
@@ -1911,10 +1911,10 @@ namespace JalviBex
             openFileDialog1.FileName = "";
 
             // Get the file name
-            string strCompanyName;
+            string strFileName;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                strCompanyName = openFileDialog1.FileName;
+                strFileName = openFileDialog1.FileName;
             }
             else
             {
@@ -1938,7 +1938,7 @@ namespace JalviBex
             // SaveConfiguration writes. That means no indentation (XmlTextWriter writes none by
             // default), sections in the same order and every element holding text. Whitespace or a
             // reordered element shifts every later read.
-            XmlTextReader Reader = new XmlTextReader(strCompanyName);
+            XmlTextReader Reader = new XmlTextReader(strFileName);
             Reader.XmlResolver = null;
             while (Reader.Read())
             {
