@@ -1012,9 +1012,8 @@ namespace JalviBex
                 strManagerCode = strManagerCode.PadLeft(9, '5');
                 // First character of combo must be 7
                 strManagerCode = strManagerCode.PadLeft(10, '7');
-                byManagerCode = new byte[10];
                 // A ten-digit string always yields exactly five bytes, so indexes 0-4 below are in
-                // range. The byte[10] allocated above is replaced, not filled.
+                // range.
                 byManagerCode = HexStringToByteArray(strManagerCode);
                 // Code record: length, user number, five code bytes, checksum slot. Its first
                 // byte, m_byComboCommandLength = 8, must equal the number of raw bytes in the
@@ -1142,7 +1141,6 @@ namespace JalviBex
                 strControlCode = strControlCode.PadLeft(9, '5');
                 // First character of combo must be 7
                 strControlCode = strControlCode.PadLeft(10, '7');
-                byControlCode = new byte[10];
                 byControlCode = HexStringToByteArray(strControlCode);
                 this.m_byLockComboCommand = new byte[] { m_byComboCommandLength, byUserComboCommand, byControlCode[0], byControlCode[1],
                     byControlCode[2], byControlCode[3], byControlCode[4], m_byChecksumPlaceHolder };
@@ -1399,8 +1397,7 @@ namespace JalviBex
 
                     case CommandType.Lock_Combo_Command:
                         m_bLockProgrammedSuccess = false;
-                        int nSizeOfCommand = m_byLockComboCommand.Length;
-                        m_serPort.Write(this.m_byLockComboCommand, 0, nSizeOfCommand);
+                        m_serPort.Write(this.m_byLockComboCommand, 0, this.m_byLockComboCommand.Length);
                         Response();
                         if (!this.m_bLockProgrammedSuccess)
                         {
@@ -1594,7 +1591,7 @@ namespace JalviBex
                 else if (menuitem.Text.CompareTo(strPort) == 0)
                 {
                     ((ToolStripMenuItem)this.menuConfiguration.DropDownItems[nCOMPosition]).Checked = true;
-                    this.m_strPort = ((ToolStripMenuItem)this.menuConfiguration.DropDownItems[nCOMPosition]).Text;
+                    this.m_strPort = menuitem.Text;
                 }
                 nCOMPosition++;
             }
@@ -1945,7 +1942,6 @@ namespace JalviBex
                 XmlNodeType Type = Reader.NodeType;
                 if (Type == XmlNodeType.Element)
                 {
-                    int nCount = Reader.AttributeCount;
                     string strName = Reader.Name;
                     switch (strName)
                     {
@@ -2084,7 +2080,7 @@ namespace JalviBex
                             // Length must be applied before the manager code, because a change of
                             // numComboLength replaces txtManager.Text through
                             // numComboLength_ValueChanged. A value outside 6-9 throws.
-                            this.numComboLength.Value = (int)int.Parse(strValue);
+                            this.numComboLength.Value = int.Parse(strValue);
 
                             Reader.Read();   // <Manager>
                             Reader.Read();
@@ -2230,8 +2226,8 @@ namespace JalviBex
 
             // The PDF is looked up next to the executable and opened with the program the shell
             // associates with it.
-            string strHelpTopics = @directoryName + "\\742.049LanvoVoLockSetupInstrA.pdf";
-            if (File.Exists(@strHelpTopics))
+            string strHelpTopics = directoryName + "\\742.049LanvoVoLockSetupInstrA.pdf";
+            if (File.Exists(strHelpTopics))
             {
                 // Open the help topics PDF file for extended documentation
                 System.Diagnostics.Process.Start(strHelpTopics);
