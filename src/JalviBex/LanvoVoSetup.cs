@@ -813,7 +813,7 @@ namespace JalviBex
                     // so it is never kept.
                     if (nReturn == 3)  // Get starting at last line feed
                     {
-                        if (nValue != 13)  // 0x0D <Carriage Return> is end character
+                        if (nValue != (int)LockResponseBytes.CarriageReturn)  // 0x0D <Carriage Return> is end character
                         {
                             // Get Lock control word
                             Array.Resize(ref byLockControlWord, byLockControlWord.Length + 1);
@@ -822,12 +822,12 @@ namespace JalviBex
                         }
                     }
 
-                    if (nValue == 13)  // 0x0D <Carriage Return>
+                    if (nValue == (int)LockResponseBytes.CarriageReturn)  // 0x0D <Carriage Return>
                     {
                         // This read consumes the byte after every CR; when it is not LF, that byte
                         // is dropped without further checks.
                         int nfound = m_serPort.ReadByte();
-                        if (nfound == 10)  // 0x0A <Line Feed>
+                        if (nfound == (int)LockResponseBytes.LineFeed)  // 0x0A <Line Feed>
                         {
                             nReturn++;
                             int nStartCode = m_serPort.ReadByte();  // Start code
@@ -835,21 +835,21 @@ namespace JalviBex
                             // 'S', 'N' and a space introduce the power-up report, and only then is
                             // the model checked. A line that starts with 'S' but differs later is
                             // neither accepted nor rejected.
-                            if (nStartCode == 83)  // 0x53 <S>
+                            if (nStartCode == (int)LockResponseBytes.SerialNumberCharacterS)  // 0x53 <S>
                             {
                                 nfound = m_serPort.ReadByte(); // 0x4E <N>
-                                if (nfound == 78)
+                                if (nfound == (int)LockResponseBytes.SerialNumberCharacterN)
                                 {
                                     int nSpace = m_serPort.ReadByte();  // 0x20 <Space>
-                                    if (nSpace == 32)
+                                    if (nSpace == (int)LockResponseBytes.Space)
                                     {
                                         int nModelNumber = m_serPort.ReadByte();
                                         // The model must be '3' followed by '0'. Any other model
                                         // byte marks the wrong lock and ends this call.
-                                        if (nModelNumber == 51)  // Model 3
+                                        if (nModelNumber == (int)LockResponseBytes.FirstCharacterOfFamilyCode)  // Model 3
                                         {
                                             nModelNumber = m_serPort.ReadByte();  // 0x30 ASCII '0'
-                                            if (nModelNumber != 48)
+                                            if (nModelNumber != (int)LockResponseBytes.SecondCharacterOfFamilyCode)
                                             {
                                                 frmMessageBox.UpdateLabel(Resources.strThisIs, Resources.strNot, Resources.strAnLanvoVoLock, Color.Red);
                                                 // Once set, the test at the end of this method keeps
@@ -870,7 +870,7 @@ namespace JalviBex
 
                             // A '?' at the start of a line means the lock is ready to be
                             // programmed.
-                            if (nStartCode == 63)  // 0x3F '?'
+                            if (nStartCode == (int)LockResponseBytes.QuestionMark)  // 0x3F '?'
                             {
                                 // Start programming the lock
                                 m_bProgramLock = true;
@@ -903,8 +903,8 @@ namespace JalviBex
                     // The array is cleared and index 0 reused to hold the parsed byte.
                     Array.Clear(byLockControlWord, 0, byLockControlWord.Length);
                     byLockControlWord[0] = byte.Parse(sTransmitString.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
-                    byLockControlWord[0] &= 0x80;
-                    if (byLockControlWord[0] == 0x80)
+                    byLockControlWord[0] &= (byte)ConfigurationBits.EKeyIsBeingUsed;
+                    if (byLockControlWord[0] == (byte)ConfigurationBits.EKeyIsBeingUsed)
                     {
                         m_bEKeyIsBeingUsed = true;
                     }
@@ -1034,87 +1034,87 @@ namespace JalviBex
                     // Checked users get 0xCF and unchecked ones 0x8F; the two differ only in bit
                     // 0x40. Every user 2-9 is sent either way, so an unchecked user is still
                     // written to the lock.
-                    byte byUserControlWord = 0;
+                    byte byUserControlWord = (byte)ClearByte.InitializeByte;
                     switch (nUser)
                     {
                         case 2:
                             if (chbxUser2.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                         case 3:
                             if (chbxUser3.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                         case 4:
                             if (chbxUser4.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                         case 5:
                             if (chbxUser5.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                         case 6:
                             if (chbxUser6.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                         case 7:
                             if (chbxUser7.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                         case 8:
                             if (chbxUser8.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                         case 9:
                             if (chbxUser9.Checked)
                             {
-                                byUserControlWord |= 0xCF;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserEnabled;
                             }
                             else
                             {
-                                byUserControlWord |= 0x8F;
+                                byUserControlWord |= (byte)UserEnabledOrNot.UserNotEnabled;
                             }
                             break;
                     }
@@ -1167,42 +1167,42 @@ namespace JalviBex
                 byDelayPeriod = Convert.ToByte(nDelayPeriod.ToString());
 
                 // Lock Configurations Polarity
-                byLockConfigurationPolarity = 0x00;
+                byLockConfigurationPolarity = (byte)ClearByte.InitializeByte;
                 // Polarity bits: 0x01 override, 0x02 dual mode, 0x04 silent alarm. Dual plus
                 // silent alarm gives 0x06.
                 if (chbxTimeDelayOverride.Checked)  // Override Time Delay and Open Window During Time Delay
                 {
-                    byLockConfigurationPolarity |= 0x01;
+                    byLockConfigurationPolarity |= (byte)ModeBits.TimeDelayOverride;
                 }
                 if (chbxDualMode.Checked)
                 {
-                    byLockConfigurationPolarity |= 0x02;
+                    byLockConfigurationPolarity |= (byte)ModeBits.DualMode;
                 }
                 if (chbxSilentAlarm.Checked)
                 {
-                    byLockConfigurationPolarity |= 0x04;
+                    byLockConfigurationPolarity |= (byte)ModeBits.SilentAlarm;
                 }
                 // Sent as the value 6-9, the same length the manager code was checked against
                 // above.
                 byLockConfigureManagerCodeLength = Convert.ToByte(nComboLength.ToString());
 
                 // Byte 2 Configuration
-                byByteOneLockConfiguration = 0x04;
+                byByteOneLockConfiguration = (byte)ConfigurationBits.PreSetupModeEnded;
 
                 // This byte always carries 0x04. Disable all access adds 0x10, control code
                 // capability 0x02 and the E key flag 0x80, so all three together give 0x96.
                 if (chbxDisableAllAccess.Checked)
                 {
-                    byByteOneLockConfiguration |= 0x10;
+                    byByteOneLockConfiguration |= (byte)ConfigurationBits.DisableInputDenyAccess;
                 }
                 if (chbxControlCodeCapability.Checked)
                 {
-                    byByteOneLockConfiguration |= 0x02;
+                    byByteOneLockConfiguration |= (byte)ConfigurationBits.ControlCodeCapability;
                 }
                 if (m_bEKeyIsBeingUsed)
                 {
                     // Bypass combination changing by E key when it is present
-                    byByteOneLockConfiguration |= 0x80;
+                    byByteOneLockConfiguration |= (byte)ConfigurationBits.EKeyIsBeingUsed;
                 }
 
                 // Configuration frame of ten raw bytes in this fixed order: length 10, command
@@ -1267,7 +1267,7 @@ namespace JalviBex
                 // wraparound. XOR 0xFF then +1 is the two's complement, so 0x03 plus all frame
                 // bytes plus the checksum is 0 modulo 256. Example: 0x03 + 0x03 + 0x11 = 0x17,
                 // 0x17 ^ 0xFF = 0xE8, +1 = 0xE9, and 0x17 + 0xE9 = 0x100.
-                byte byChecksumReturned = 0x03;
+                byte byChecksumReturned = (byte)ChecksumCalculationBytes.CRC_Initialization;
 
                 for (int i = 0; i < byByteArrayToCalculateChecksumOn.Length; i++)
                 {
@@ -1482,8 +1482,9 @@ namespace JalviBex
                             // These three bytes must be the last ones received so far. If more
                             // bytes follow the '?' in the same read, a later read has to end with
                             // the sequence again.
-                            if ((m_nCount > 2) && ((byLockProgrammedCommandBytes[m_nCount - 3] == 13) &&
-                                (byLockProgrammedCommandBytes[m_nCount - 2] == 10) && (byLockProgrammedCommandBytes[m_nCount - 1] == 63)))
+                            if ((m_nCount > 2) && ((byLockProgrammedCommandBytes[m_nCount - 3] == (byte)LockResponseBytes.CarriageReturn) &&
+                                (byLockProgrammedCommandBytes[m_nCount - 2] == (byte)LockResponseBytes.LineFeed) &&
+                                (byLockProgrammedCommandBytes[m_nCount - 1] == (byte)LockResponseBytes.QuestionMark)))
                             {
                                 m_bLockProgrammedSuccess = true;
                                 break;
